@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Web.Services;
 using System.Web.Services.Description;
 using System.Xml.Serialization;
+using Syrorel.Net.MapPoint.RenderMap.VirtualEarthImaging;
 
 namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
 {
@@ -1170,17 +1171,17 @@ namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
         /// <summary>
         /// Null omits the route highlight.
         /// </summary>
-        private RouteHighlightColor routeHighlightColorField;
+        private ElementColor routeHighlightColorField;
 
         /// <summary>
         /// When this is null, no delay highlight element is sent.
         /// </summary>
-        private RouteHighlightColor constructionDelayHighlightColorField;
+        private ElementColor constructionDelayHighlightColorField;
 
         /// <summary>
         /// When this is null, no closure highlight element is sent.
         /// </summary>
-        private RouteHighlightColor constructionClosureHighlightColorField;
+        private ElementColor constructionClosureHighlightColorField;
 
         /// <summary>
         /// Smaller is the value that is not transmitted.
@@ -1190,7 +1191,7 @@ namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
         /// <summary>
         /// Always written, because it has no default.
         /// </summary>
-        private ImageFormat formatField;
+        private ImageType formatField;
 
         /// <summary>
         /// This flag is omitted while it is false.
@@ -1247,7 +1248,7 @@ namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
         }
 
         /// <remarks/>
-        public RouteHighlightColor RouteHighlightColor
+        public ElementColor RouteHighlightColor
         {
             get
             {
@@ -1260,7 +1261,7 @@ namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
         }
 
         /// <remarks/>
-        public RouteHighlightColor ConstructionDelayHighlightColor
+        public ElementColor ConstructionDelayHighlightColor
         {
             get
             {
@@ -1273,7 +1274,7 @@ namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
         }
 
         /// <remarks/>
-        public RouteHighlightColor ConstructionClosureHighlightColor
+        public ElementColor ConstructionClosureHighlightColor
         {
             get
             {
@@ -1301,7 +1302,7 @@ namespace Syrorel.Net.MapPoint.RenderMap.VirtualEarthCommon
         }
 
         /// <remarks/>
-        public ImageFormat Format
+        public ImageType Format
         {
             get
             {
