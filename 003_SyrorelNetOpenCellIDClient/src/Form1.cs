@@ -30,9 +30,10 @@ namespace Syrorel.Net.OpenCellID.Client
         {
             InitializeComponent();
 
-            // Used to marshal the radio display onto the UI thread when DisplayCellTowerInfo is
-            // called from another thread.
+            // Used to marshal the display onto the UI thread when it is updated from another thread.
             _displayCellTowerInfo = new DisplayCellTowerInfoDelegate(DisplayCellTowerInfo);
+            _displayCellTowerLocationInfo = new DisplayCellTowerLocationDelegate(DisplayCellTowerLocationInfo);
+            _clearDisplay = new VoidDelegate(ClearDisplay);
 
             _openCell = new OpenCellClient();
         }
