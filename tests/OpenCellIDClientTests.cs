@@ -131,6 +131,21 @@ namespace Syrorel.Net.Tests
         }
 
         [Fact]
+        public void ATickFromAnotherThreadIsMarshalledOntoTheWindowsThread()
+        {
+            string[] rows = null;
+            Exception error = null;
+            _form.Shown += (s, e) => new Thread(() =>
+            {
+                try { rows = Tick(); } catch (Exception ex) { error = ex; }
+                _form.BeginInvoke(new MethodInvoker(_form.Close));
+            }).Start();
+            Application.Run(_form);
+            Assert.Null(error);
+            Assert.Equal(FoundRows.Concat(RadioRows), rows);
+        }
+
+        [Fact]
         public void ExitClosesTheWindowAndEndsTheMessageLoop()
         {
             _form.Shown += (s, e) => LocationSettingsTests.Field<MenuItem>(_form, "miExit").PerformClick();
