@@ -64,6 +64,9 @@ namespace Syrorel.Net.Tests
                 Field<TextBox>(shown, "txtMapPointAppID").Text, Field<TextBox>(shown, "txtMapPointPassword").Text,
                 Field<DomainUpDown>(shown, "dupDataSource").Text, Field<TextBox>(shown, "txtOpenCellIDAppID").Text,
                 Field<TextBox>(shown, "txtSkyhookUser").Text, Field<TextBox>(shown, "txtSkyhookRealm").Text });
+            var keyOfShown = Field<RegistryKey>(Field<RegistrySettings>(shown, "_registrySettings"), "_openCellIDKey");
+            shown.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => keyOfShown.GetValue("appID"));
 
             EditAndClose(form => Field<MenuItem>(form, "miCancel").PerformClick());
             EditAndClose(form => form.Close());

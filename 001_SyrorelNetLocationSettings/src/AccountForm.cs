@@ -124,6 +124,10 @@ namespace Syrorel.Net.LocationSettings
 			{
 				components.Dispose();
 			}
+			if( disposing )
+			{
+				_registrySettings.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 

@@ -6,7 +6,7 @@ namespace Syrorel.Net.LocationSettings
 	/// <summary>
 	/// Class to handle registry values
 	/// </summary>
-	public class RegistrySettings
+	public class RegistrySettings : IDisposable
 	{
 		/// <summary>
 		/// These two names make up the path Software\Syrorel.net\LocationServices under the
@@ -103,6 +103,7 @@ namespace Syrorel.Net.LocationSettings
 			// OpenCellID.org without clashing.
 			_openCellIDKey = applicationKey.CreateSubKey("OpenCellID.org");
 			_skyhookWirelessKey = applicationKey.CreateSubKey("SkyhookWireless");
+			applicationKey.Close();
 		}
 
 		/// <summary>
@@ -133,6 +134,16 @@ namespace Syrorel.Net.LocationSettings
 			_openCellIDKey.SetValue("appID", _openCellID, RegistryValueKind.String);
 			_skyhookWirelessKey.SetValue("userID", _skyhookUser, RegistryValueKind.String);
 			_skyhookWirelessKey.SetValue("realm", _skyhookRealm, RegistryValueKind.String);
+		}
+
+		/// <summary>
+		/// Close the subkeys opened by the constructor
+		/// </summary>
+		public void Dispose()
+		{
+			_mapPointKey.Close();
+			_openCellIDKey.Close();
+			_skyhookWirelessKey.Close();
 		}
 
 		/// <summary>
