@@ -92,10 +92,9 @@ namespace Syrorel.Net.LocationSettings
 		/// </summary>
 		private void EnsureApplicationKeysExists()
 		{
-			RegistryKey registryKey  = Registry.CurrentUser;
 			// CreateSubKey opens the key when it exists and creates it when it does not, so the
 			// first run and later runs take the same path.
-			RegistryKey applicationKey = registryKey.CreateSubKey( string.Format(@"Software\{0}\{1}", CompanyName, ApplicationGroupName) ) ;
+			RegistryKey applicationKey = Registry.CurrentUser.CreateSubKey( string.Format(@"Software\{0}\{1}", CompanyName, ApplicationGroupName) ) ;
 			
 			// Create Subkeys
 			_mapPointKey = applicationKey.CreateSubKey("MapPoint");

@@ -57,8 +57,7 @@ namespace Syrorel.Net.OpenCellID.Client
         /// </summary>
         private void AppendItem(string label, string value)
         {
-            var tmpItem = new ListViewItem(new string[] { label, value });
-            lvPositionData.Items.Add(tmpItem);
+            lvPositionData.Items.Add(new ListViewItem(new string[] { label, value }));
         }
 
         private void ClearDisplay()
