@@ -8,7 +8,7 @@ namespace Syrorel.Net.OpenCellID.Client
         private System.Windows.Forms.ColumnHeader chElement;
         private System.Windows.Forms.ColumnHeader chValue;
         private System.Windows.Forms.Timer locationTimer;
-        private System.Windows.Forms.MenuItem miGOptions;
+        private System.Windows.Forms.MenuItem miOptions;
         private System.Windows.Forms.MenuItem miGetLocation;
 
         private void InitializeComponent()
@@ -19,14 +19,14 @@ namespace Syrorel.Net.OpenCellID.Client
             this.chElement = new System.Windows.Forms.ColumnHeader();
             this.chValue = new System.Windows.Forms.ColumnHeader();
             this.locationTimer = new System.Windows.Forms.Timer();
-            this.miGOptions = new System.Windows.Forms.MenuItem();
+            this.miOptions = new System.Windows.Forms.MenuItem();
             this.miGetLocation = new System.Windows.Forms.MenuItem();
             this.SuspendLayout();
             // 
             // mainMenu1
             // 
             this.mainMenu1.MenuItems.Add(this.miExit);
-            this.mainMenu1.MenuItems.Add(this.miGOptions);
+            this.mainMenu1.MenuItems.Add(this.miOptions);
             // 
             // miExit
             // 
@@ -60,10 +60,10 @@ namespace Syrorel.Net.OpenCellID.Client
             this.locationTimer.Interval = 5000;
             this.locationTimer.Tick += new System.EventHandler(this.locationTimer_Tick);
             // 
-            // miGOptions
+            // miOptions
             // 
-            this.miGOptions.MenuItems.Add(this.miGetLocation);
-            this.miGOptions.Text = "&Options";
+            this.miOptions.MenuItems.Add(this.miGetLocation);
+            this.miOptions.Text = "&Options";
             // 
             // miGetLocation
             // 
